@@ -618,6 +618,94 @@ public partial class Main : System.Windows.Forms.Form
         this.Cursor = Cursors.Default;
     }
 
+    /**
+     * This function cycles through all files in the list replacing the text to be found with
+     * the replacement text.  Files in which text was replaced are rewritten and added to a list
+     * to display to the user.
+     */
+    private void replace() {
+        this.Cursor = Cursors.WaitCursor;
+        newList.removeAllElements();
+        // Without case sensitivity only the matching ignores case; the file keeps its own case.
+        StringComparison comparison = caseSensitiveCheckbox.Checked ? StringComparison.Ordinal : StringComparison.OrdinalIgnoreCase;
+
+        for (int j = 0; j < dirList.size(); j++) {
+            progressBar.Value = Convert.doubleToInt(j * progressBar.Maximum / dirList.size());
+            progressText.Text = "Replacing in file: " + dirList.elementAt(j).ToString();
+
+            File f = new File(dirList.elementAt(j).ToString());
+            Vector v = Convert.stringArrayToVector(findEdit.Lines);
+            Vector r = Convert.stringArrayToVector(replaceEdit.Lines);
+            if (allowSymbolsCheckbox.Checked) {
+                v = replaceSymbols(v, f);
+                r = replaceSymbols(r, f);
+            }
+
+            if (f.isFile() && f.canRead() && f.canWrite()) {
+                // File and search lines are joined with "\n", so a search of several lines follows
+                // find's rule: the first ends a file line, the middle ones are whole lines and the
+                // last begins a file line.
+                String text = joinLines(ReadFile.readFile(f.getAbsolutePath()));
+                String findText = joinLines(v);
+                String replaceText = joinLines(r);
+                int replaced = 0;
+                int index = findText.Length > 0 ? text.IndexOf(findText, comparison) : -1;
+                while (index > -1) {
+                    int end = index + findText.Length;
+                    // Exact lines: the match must begin at the start of a line and end at the end
+                    // of one.
+                    if (!replaceExactCheckbox.Checked || ((index == 0 || text[index - 1] == '\n') && (end == text.Length || text[end] == '\n'))) {
+                        text = text.Substring(0, index) + replaceText + text.Substring(end);
+                        replaced++;
+                        if (replaceFirstCheckbox.Checked) {
+                            break;
+                        }
+                        index = text.IndexOf(findText, index + replaceText.Length, comparison);
+                    }
+                    else {
+                        index = text.IndexOf(findText, index + 1, comparison);
+                    }
+                    this.Update();
+                }
+                // Only files in which text was replaced are rewritten and listed.
+                if (replaced > 0) {
+                    PrintFile.makePrinter(f.getAbsolutePath());
+                    foreach (String line in text.Split('\n')) {
+                        PrintFile.println(line);
+                    }
+                    PrintFile.close();
+                    newList.addElement(dirList.elementAt(j).ToString());
+                }
+            }
+        }
+        progressBar.Value = progressBar.Minimum;
+        progressText.Text = "Replaced text in " + newList.size() + " file(s).";
+        checkAbilities();
+
+        if (newList.size() > 0 && logResults) {
+            PrintFile.makePrinterAppend(programDirectory + Info.getLogFile());
+            String date = Functions.formatDate(java.lang.System.currentTimeMillis());
+            String res = date + ": Replaced text \"" + findEdit.Text + "\" with \"" + replaceEdit.Text + "\" in " + newList.size() + " file(s): ";
+            res = res + newList.elementAt(0);
+            for (int i = 1; i < newList.size(); i++) {
+                res = res + "; " + newList.elementAt(i);
+            }
+            PrintFile.println(res);
+            PrintFile.close();
+        }
+        this.Cursor = Cursors.Default;
+    }
+
+    /**
+     * @param Vector v - lines of text
+     * @return String - the lines joined with "\n"
+     */
+    private String joinLines(Vector v) {
+        String[] lines = new String[v.size()];
+        v.copyInto(lines);
+        return String.Join("\n", lines);
+    }
+
 
     /**
      * This function displays the selected indexes of the file or directory
