@@ -270,12 +270,15 @@ public partial class Main : System.Windows.Forms.Form
     {
         this.Cursor = Cursors.WaitCursor;        
         if (e.KeyCode.Equals(Keys.Delete)) {
-            while (directoryList.SelectedItem != null) {
-                // Remove from dirList before the list box. SelectedIndex still points at the same
-                // entry until the list box item goes, so both lists lose the same index and stay
-                // aligned. The loop ends once nothing is selected.
-                dirList.removeElementAt(directoryList.SelectedIndex);
-                directoryList.Items.RemoveAt(directoryList.SelectedIndex);
+            // The selected indices are taken first and removed from the last one down, since Mono's
+            // list box keeps its selection on the same positions while items are removed. Each
+            // index leaves dirList and then the list box, so both lists stay aligned.
+            int[] selected = new int[directoryList.SelectedIndices.Count];
+            directoryList.SelectedIndices.CopyTo(selected, 0);
+            Array.Sort(selected);
+            for (int i = selected.Length - 1; i >= 0; i--) {
+                dirList.removeElementAt(selected[i]);
+                directoryList.Items.RemoveAt(selected[i]);
             }
             progressText.Text = directoryList.Items.Count + " item(s) in list.";
         }

@@ -29,6 +29,73 @@ public class TestUtil : IDisposable
         return main;
     }
 
+    /** Starts the program and adds the files of folder "files" as the open button does. */
+    public Main listed()
+    {
+        Main main = start();
+        addFolder(main, Path.Combine(folder, "files"));
+        return main;
+    }
+
+    /** Presses the open button and answers the folder dialog with OK for the folder given. */
+    public static void addFolder(Main main, String path)
+    {
+        ((FolderBrowserDialog)get(main, "folderBrowserDialog")).SelectedPath = path;
+        Timer timer = new Timer();
+        timer.Interval = 100;
+        timer.Tick += delegate {
+            foreach (Form form in Application.OpenForms)
+            {
+                if (form.Modal)
+                {
+                    timer.Stop();
+                    form.DialogResult = DialogResult.OK;
+                    break;
+                }
+            }
+        };
+        timer.Start();
+        call(main, "openButton_Click", null, EventArgs.Empty);
+        timer.Dispose();
+    }
+
+    public static String[] items(Main main)
+    {
+        return main.directoryList.Items.Cast<Object>().Select(item => item.ToString()).ToArray();
+    }
+
+    /** The full paths that the list keeps beside its names. */
+    public static String[] paths(Main main)
+    {
+        java.util.Vector dirList = (java.util.Vector)get(main, "dirList");
+        String[] paths = new String[dirList.size()];
+        dirList.copyInto(paths);
+        return paths;
+    }
+
+    /** Runs the process button's handler and gives the files that its results window lists. */
+    public static String[] process(Main main)
+    {
+        foreach (ViewResults old in Application.OpenForms.OfType<ViewResults>().ToList())
+        {
+            old.Dispose();
+        }
+        call(main, "processButton_Click", null, EventArgs.Empty);
+        ViewResults results = open<ViewResults>();
+        return results == null ? new String[0] : results.resultsList.Items.Cast<Object>().Select(item => item.ToString()).ToArray();
+    }
+
+    /** The full path that the list keeps for a file under folder "files". */
+    public String listedPath(String name)
+    {
+        return Path.Combine(folder, "files") + "\\" + name.Replace("/", "\\");
+    }
+
+    public String read(String name)
+    {
+        return File.ReadAllText(Path.Combine(folder, name));
+    }
+
     public String file(String name, String text)
     {
         String path = Path.Combine(folder, name);
