@@ -58,26 +58,29 @@ public class Update : ChildForm
             versionText.Text = "The website did not answer with a version number.";
             return;
         }
+        // Compared part by part as numbers; a missing part counts as 0.
+        bool newer = false;
         for (int i = 0; i < Math.Max(latest.Length, current.Length); i++)
         {
             int part = i < latest.Length ? latest[i] : 0;
             int ours = i < current.Length ? current[i] : 0;
             if (part != ours)
             {
-                if (part > ours)
-                {
-                    versionText.Text = "Version " + newest + " is available. You have version " + dataList.getVersion() + ".";
-                    downloadButton.Visible = true;
-                    if (auto)
-                    {
-                        Show();
-                    }
-                    return;
-                }
+                newer = part > ours;
                 break;
             }
         }
-        versionText.Text = "You have the newest version, " + dataList.getVersion() + ".";
+        if (!newer)
+        {
+            versionText.Text = "You have the newest version, " + dataList.getVersion() + ".";
+            return;
+        }
+        versionText.Text = "Version " + newest + " is available. You have version " + dataList.getVersion() + ".";
+        downloadButton.Visible = true;
+        if (auto)
+        {
+            Show();
+        }
     }
 
     /**
