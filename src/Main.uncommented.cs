@@ -471,7 +471,7 @@ public partial class Main : System.Windows.Forms.Form
             }
         }
         progressBar.Value = progressBar.Minimum;
-        progressText.Text = "Inserted text into " + dirList.size() + " file(s).";
+        progressText.Text = "Inserted text into " + newList.size() + " file(s).";
         checkAbilities();
 
         // The size check guarantees elementAt(0) exists. The log line holds the date, the text,

@@ -291,7 +291,9 @@ public class MainTests : IDisposable
     public void InsertAtALineOrAtTheEndOfTheFileWithSymbols()
     {
         t.file("files/sub/one.txt", "a\nb\n");
+        String gone = t.file("files/gone.txt", "");
         Main main = t.listed();
+        File.Delete(gone);
         main.insertCheckbox.Checked = true;
         main.allowSymbolsCheckbox.Checked = true;
         main.insertEdit.Text = "$$$FILENAMENOEXT in $$$DIRNAME\r\n$$$FILESIZE";
