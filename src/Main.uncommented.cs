@@ -668,8 +668,9 @@ public partial class Main : System.Windows.Forms.Form
                     else {
                         index = text.IndexOf(findText, index + 1, comparison);
                     }
-                    this.Update();
                 }
+                // Repaints the form once a file, so the status text and progress bar stay current.
+                this.Update();
                 // Only files in which text was replaced are rewritten and listed.
                 if (replaced > 0) {
                     PrintFile.makePrinter(f.getAbsolutePath());
