@@ -106,7 +106,7 @@ public partial class Main : System.Windows.Forms.Form
     public Main()
     {
         InitializeComponent();
-        dataList.setAll(this, Info.getProgName(), Info.getProgID(), Info.getProgVersion(), Info.getPrice(), 0, Color.FromName("Maroon"), Color.FromArgb((Int32)(214), (Int32)(188), (Int32)(188)), this.Icon, childSmallButtonImageList, childWelcomeButtonImageList, childLargeButtonImageList);
+        dataList.setAll(this, Info.getProgName(), Info.getProgID(), Info.getProgVersion(), Info.getPrice(), 0, Color.FromName("Maroon"), Color.FromArgb(214, 188, 188), this.Icon, childSmallButtonImageList, childWelcomeButtonImageList, childLargeButtonImageList);
 
         //Get the name of the directory the program is in.
         programDirectory = System.Environment.CurrentDirectory + "\\";
@@ -316,19 +316,19 @@ public partial class Main : System.Windows.Forms.Form
             insert();
             if (showResults && newList.size() > 0) {
                 child = new ViewResults(this, "Inserted text in the following file(s):", newList);
-                ((Form)child).Show();
+                child.Show();
             }
         } else if (replaceCheckbox.Checked) {
             replace();
             if (showResults && newList.size() > 0) {
                 child = new ViewResults(this, "Replaced text in the following file(s):", newList);
-                ((Form)child).Show();
+                child.Show();
             }
         } else {
             find();
             if (showResults && newList.size() > 0) {
                 child = new ViewResults(this, "Found text in the following file(s):", newList);
-                ((Form)child).Show();
+                child.Show();
             }
         }
         processButton.Enabled = true;
@@ -754,7 +754,7 @@ public partial class Main : System.Windows.Forms.Form
             File f = new File(Functions.addSlash(dir.getAbsolutePath(), "\\") + files.elementAt(i).ToString());
             // Subfolders are entered only when recursive. Otherwise they fail isFile and are
             // skipped.
-            if (f.isDirectory() && (recursive == true)) {
+            if (f.isDirectory() && recursive) {
                 getFileList(origDir, f, true);
             }
             else if (f.isFile()) {
@@ -804,7 +804,7 @@ public partial class Main : System.Windows.Forms.Form
         }
         else {
             replaceEdit.Enabled = false;
-            replaceEdit.BackColor = Color.FromArgb((Int32)(221), (Int32)(208), (Int32)(208));
+            replaceEdit.BackColor = Color.FromArgb(221, 208, 208);
             findAnyCheckbox.Enabled = true;
             replaceFirstCheckbox.Enabled = false;
             replaceExactCheckbox.Enabled = false;
@@ -818,7 +818,7 @@ public partial class Main : System.Windows.Forms.Form
             insertStartLineRadio.Enabled = true;
             insertEndLineRadio.Enabled = true;
             findEdit.Enabled = false;
-            findEdit.BackColor = Color.FromArgb((Int32)(221), (Int32)(208), (Int32)(208));
+            findEdit.BackColor = Color.FromArgb(221, 208, 208);
             findAnyCheckbox.Enabled = false;
             caseSensitiveCheckbox.Enabled = false;
             replaceFirstCheckbox.Enabled = false;
@@ -829,7 +829,7 @@ public partial class Main : System.Windows.Forms.Form
         }
         else {
             insertEdit.Enabled = false;
-            insertEdit.BackColor = Color.FromArgb((Int32)(221), (Int32)(208), (Int32)(208));
+            insertEdit.BackColor = Color.FromArgb(221, 208, 208);
             insertLineRadio.Enabled = false;
             insertEndRadio.Enabled = false;
             insertStartLineRadio.Enabled = false;
@@ -873,7 +873,7 @@ public partial class Main : System.Windows.Forms.Form
     private void resetList() {
         this.Cursor = Cursors.WaitCursor;
         directoryList.Items.Clear();
-        directoryList.Items.AddRange((Object[])Functions.getNamesFromPaths(dirList, "\\"));
+        directoryList.Items.AddRange(Functions.getNamesFromPaths(dirList, "\\"));
         progressText.Text = "Entire list reset to original filenames.";
         this.Cursor = Cursors.Default;
     }
@@ -897,7 +897,7 @@ public partial class Main : System.Windows.Forms.Form
             // Insertion sort on lowercased names with ordinal comparison, shifting the same index
             // in both lists so they stay paired. For example, "b.txt", "A.txt" becomes "A.txt",
             // "b.txt".
-            for (j = i - 1; (j >= 0) && (String.CompareOrdinal(key.ToString().ToLower(), directoryList.Items[j].ToString().ToLower()) < 0); j += -1)
+            for (j = i - 1; (j >= 0) && (String.CompareOrdinal(key.ToString().ToLower(), directoryList.Items[j].ToString().ToLower()) < 0); j--)
             {
                 dirList.setElementAt(dirList.elementAt(j), j + 1);
                 directoryList.Items[j + 1] = directoryList.Items[j];
@@ -1019,7 +1019,7 @@ public partial class Main : System.Windows.Forms.Form
     private void symbolsText_Click(System.Object sender, System.EventArgs e)
     {
         child = new Symbols(this);
-        ((Form)child).Show();
+        child.Show();
     }
 
     /**
@@ -1155,7 +1155,7 @@ public partial class Main : System.Windows.Forms.Form
         // The menu is hidden before a child form opens over it.
         menuPanel.Visible = false;
         child = new Update(dataList, false);
-        ((Form)child).Show();
+        child.Show();
     }
 
     /**
@@ -1169,7 +1169,7 @@ public partial class Main : System.Windows.Forms.Form
     {
         menuPanel.Visible = false;
         child = new About(dataList, Info.getBuildYear());
-        ((Form)child).Show();
+        child.Show();
     }
 
     /**
@@ -1209,7 +1209,7 @@ public partial class Main : System.Windows.Forms.Form
     {
         menuPanel.Visible = false;
         child = new Registration(dataList, false);
-        ((Form)child).Show();
+        child.Show();
     }
 
     /**
@@ -1236,7 +1236,7 @@ public partial class Main : System.Windows.Forms.Form
     {
         menuPanel.Visible = false;
         child = new Settings(this, programDirectory);
-        ((Form)child).Show();
+        child.Show();
     }
 
     /**
