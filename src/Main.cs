@@ -12,7 +12,7 @@ public partial class Main : System.Windows.Forms.Form
     readonly int KB = 1024;
     readonly int MB = 1048576;
     /// <summary>
-    /// Decimal places used when $$$FILESIZE is replaced.
+    /// Decimal places used when a file size is displayed.
     /// </summary>
     readonly int DISPLAY_DECIMALS_NUM = 2;
     readonly string DELETE_CODE = "46";
@@ -727,7 +727,7 @@ public partial class Main : System.Windows.Forms.Form
         else if (directoryList.SelectedItems.Count == 1) {
             File f = new File(dirList.elementAt(directoryList.SelectedIndex).ToString());
             progressText.Text = "Filename: " + Functions.getFileNameFormatted(dirList.elementAt(directoryList.SelectedIndex).ToString(), 60, "\\") +
-                    "     (" + Functions.displayFileSize(f.length(), 2) + ")";
+                    "     (" + Functions.displayFileSize(f.length(), DISPLAY_DECIMALS_NUM) + ")";
             // This has to follow the assignment to progressText.Text, because
             // progressText_TextChanged blanks this tooltip whenever the text changes. The full
             // path therefore shows only until the next status message.
@@ -1063,7 +1063,7 @@ public partial class Main : System.Windows.Forms.Form
             else {
                 getFileList(origDir, origDir, false);
             }
-            progressText.Text = filesAdded + " file(s) successfully loaded to list.     (" + Functions.displayFileSize(totalFileLength,2) + ")";            
+            progressText.Text = filesAdded + " file(s) successfully loaded to list.     (" + Functions.displayFileSize(totalFileLength, DISPLAY_DECIMALS_NUM) + ")";            
             // Reset so that the next folder's report starts from zero.
             filesAdded = 0;
             totalFileLength = 0.0;
