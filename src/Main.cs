@@ -208,30 +208,30 @@ public partial class Main : System.Windows.Forms.Form
      */
     private void getLayout(Control control, String field, String value) {
         for (int i = 0; i < control.Controls.Count; i++) {
-            Control control1 = control.Controls[i];
+            Control childControl = control.Controls[i];
 
-            if (field.Equals(control1.Name)) {
+            if (field.Equals(childControl.Name)) {
                 // Types are matched by exact FullName, so a subclass of these controls is neither
                 // restored nor searched. The break stops at the first control with this name on
                 // this level, so names are expected to be unique.
-                if (control1.GetType().FullName.Equals(FORM_CLASS_PATH + "CheckBox")) {
-                    CheckBox check = (CheckBox)control1;
+                if (childControl.GetType().FullName.Equals(FORM_CLASS_PATH + "CheckBox")) {
+                    CheckBox check = (CheckBox)childControl;
                     check.Checked = Convert.stringToBoolean(value);
                     break;
                 }
-                else if (control1.GetType().FullName.Equals(FORM_CLASS_PATH + "RadioButton")){
-                    RadioButton radio = (RadioButton)control1;
+                else if (childControl.GetType().FullName.Equals(FORM_CLASS_PATH + "RadioButton")){
+                    RadioButton radio = (RadioButton)childControl;
                     radio.Checked = Convert.stringToBoolean(value);
                     break;
                 }
-                else if (control1.GetType().FullName.Equals(FORM_CLASS_PATH + "TextBox")) {
-                    TextBox text = (TextBox)control1;
+                else if (childControl.GetType().FullName.Equals(FORM_CLASS_PATH + "TextBox")) {
+                    TextBox text = (TextBox)childControl;
                     text.Text = value;
                     break;
                 }
-                else if (control1.GetType().FullName.Equals(FORM_CLASS_PATH + "ComboBox"))
+                else if (childControl.GetType().FullName.Equals(FORM_CLASS_PATH + "ComboBox"))
                 {
-                    ComboBox box = (ComboBox)control1;
+                    ComboBox box = (ComboBox)childControl;
                     // The stored index is applied as is.
                     box.SelectedIndex = Convert.stringToInt(value);
                     break;
@@ -242,7 +242,7 @@ public partial class Main : System.Windows.Forms.Form
             {
                 // Controls whose name does not match are searched recursively, which is how
                 // controls inside the group boxes are reached.
-                getLayout(control1, field, value);
+                getLayout(childControl, field, value);
             }
         }
     }
@@ -339,7 +339,7 @@ public partial class Main : System.Windows.Forms.Form
      * This function parses a vector to determine if any symbols
      * need to be replaced for file-specific values.
      *
-     * @param Vector names - vector items to parse.
+     * @param Vector v - lines to parse.
      * @param File f - file in the directory list.
      * @return Vector - returns a vector, either unchanged or with values replaced.
      */
@@ -347,7 +347,7 @@ public partial class Main : System.Windows.Forms.Form
     {
         // Builds a new vector and leaves the input vector as it was. Callers run this once per
         // file because every token depends on that file.
-        Vector v1 = new Vector();        
+        Vector result = new Vector();        
         for (int j = 0; j < v.size(); j++) {
             String line = v.elementAt(j).ToString();
             bool symbolFound = false;
@@ -384,9 +384,9 @@ public partial class Main : System.Windows.Forms.Form
                     break;
                 }
             }
-            v1.addElement(line);
+            result.addElement(line);
         }
-        return v1;
+        return result;
     }    
 
 
@@ -637,11 +637,11 @@ public partial class Main : System.Windows.Forms.Form
             progressText.Text = "Replacing in file: " + dirList.elementAt(j).ToString();
 
             File f = new File(dirList.elementAt(j).ToString());
-            Vector v = Convert.stringArrayToVector(findEdit.Lines);
-            Vector r = Convert.stringArrayToVector(replaceEdit.Lines);
+            Vector findLines = Convert.stringArrayToVector(findEdit.Lines);
+            Vector replaceLines = Convert.stringArrayToVector(replaceEdit.Lines);
             if (allowSymbolsCheckbox.Checked) {
-                v = replaceSymbols(v, f);
-                r = replaceSymbols(r, f);
+                findLines = replaceSymbols(findLines, f);
+                replaceLines = replaceSymbols(replaceLines, f);
             }
 
             if (f.isFile() && f.canRead() && f.canWrite()) {
@@ -649,8 +649,8 @@ public partial class Main : System.Windows.Forms.Form
                 // find's rule: the first ends a file line, the middle ones are whole lines and the
                 // last begins a file line.
                 String text = joinLines(ReadFile.readFile(f.getAbsolutePath()));
-                String findText = joinLines(v);
-                String replaceText = joinLines(r);
+                String findText = joinLines(findLines);
+                String replaceText = joinLines(replaceLines);
                 int replaced = 0;
                 int index = findText.Length > 0 ? text.IndexOf(findText, comparison) : -1;
                 while (index > -1) {
@@ -1199,7 +1199,7 @@ public partial class Main : System.Windows.Forms.Form
     }
 
     /**
-     * This fucntion controls the register menu button event.  Clicking the button
+     * This function controls the register menu button event.  Clicking the button
      * will display the Register form.
      *
      * @param Object sender - The object which is the source of the event.
@@ -1748,29 +1748,29 @@ public partial class Main : System.Windows.Forms.Form
      */
     private void saveLayout(Control control) {        
         for (int i = 0; i < control.Controls.Count; i++) {
-            Control control1 = control.Controls[i];
+            Control childControl = control.Controls[i];
 
-            if (control1.GetType().FullName.Equals(FORM_CLASS_PATH + "CheckBox")) {
-                CheckBox check = (CheckBox)control1;
+            if (childControl.GetType().FullName.Equals(FORM_CLASS_PATH + "CheckBox")) {
+                CheckBox check = (CheckBox)childControl;
                 conf = Functions.setConfValue(conf, check.Name, check.Checked ? "true" : "false");
             }
-            else if (control1.GetType().FullName.Equals(FORM_CLASS_PATH + "RadioButton")){
-                RadioButton radio = (RadioButton)control1;
+            else if (childControl.GetType().FullName.Equals(FORM_CLASS_PATH + "RadioButton")){
+                RadioButton radio = (RadioButton)childControl;
                 conf = Functions.setConfValue(conf, radio.Name, radio.Checked ? "true" : "false");
             }
-            else if (control1.GetType().FullName.Equals(FORM_CLASS_PATH + "TextBox")) {
-                TextBox text = (TextBox)control1;
+            else if (childControl.GetType().FullName.Equals(FORM_CLASS_PATH + "TextBox")) {
+                TextBox text = (TextBox)childControl;
                 conf = Functions.setConfValue(conf, text.Name, text.Text);
             }
-            else if (control1.GetType().FullName.Equals(FORM_CLASS_PATH + "ComboBox"))
+            else if (childControl.GetType().FullName.Equals(FORM_CLASS_PATH + "ComboBox"))
             {
-                ComboBox box = (ComboBox)control1;
+                ComboBox box = (ComboBox)childControl;
                 conf = Functions.setConfValue(conf, box.Name, "" + box.SelectedIndex);
             }
             else {
                 // Only types not listed above are recursed into, so containers such as the group
                 // boxes are walked but their own Name is never saved.
-                saveLayout(control1);
+                saveLayout(childControl);
             }            
         }
     }
@@ -2560,10 +2560,10 @@ public partial class Main : System.Windows.Forms.Form
     private void sizeSort() {
         long[] sizes = new long[dirList.size()];        
         for (int i = 0; i < dirList.size(); i++) {
-            File f1 = new File(dirList.elementAt(i).ToString());
+            File f = new File(dirList.elementAt(i).ToString());
             // Sizes are read at sort time. java.io.File.length gives 0 for a path that no longer
             // exists, so such files sort as empty.
-            sizes[i] = f1.length();
+            sizes[i] = f.length();
         }
         Sort.quickSort(sizes, dirList);        
     }

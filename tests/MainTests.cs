@@ -6,7 +6,7 @@ using System.Windows.Forms;
 using Xunit;
 
 /**
- * The jobs of the main window, each run through its own event handler.
+ * What the main window does, each run through its own event handler.
  */
 public class MainTests : IDisposable
 {

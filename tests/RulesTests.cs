@@ -2,8 +2,8 @@ using System;
 using Xunit;
 
 /**
- * The rules of the settings file, sizes, names and numbers that the jobs rest on, for the
- * branches that the jobs' own tests do not reach.
+ * The rules of the settings file, sizes, names and numbers that the main window rests on, for
+ * the branches that its own tests do not reach.
  */
 public class RulesTests
 {
