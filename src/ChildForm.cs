@@ -47,7 +47,7 @@ public class ChildForm : System.Windows.Forms.Form
     protected PictureBox addButton(ImageList images, int index, String tip, int x, int y, EventHandler click)
     {
         PictureBox button = new PictureBox();
-        button.BackColor = System.Drawing.Color.FromArgb((Int32)(213), (Int32)(213), (Int32)(193));
+        button.BackColor = System.Drawing.Color.FromArgb(213, 213, 193);
         button.Image = images.Images[index];
         button.Location = new System.Drawing.Point(x, y);
         button.Size = images.ImageSize;
